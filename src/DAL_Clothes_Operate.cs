@@ -40,6 +40,10 @@ namespace Clothes_SqlHelper
             strSql.Append(" FROM VipCards Where CardNo='" + SqlEscape(UserVIPNO) + "'");
             DataTable dt = new DataTable();
             dt = DbHelperSQL.SqlToTable(strSql.ToString().Trim(), dt, _connectionStringWeiXinClothes);
+            if (dt.Rows.Count == 0)
+            {
+                return "用户不存在";
+            }
             return string.Format("积分余额:{0}\n累计积分:{1}\n已处理积分:{2}\n累计消费金额:{3}", dt.Rows[0][0].ToString(), dt.Rows[0][1].ToString(), dt.Rows[0][2].ToString(), dt.Rows[0][3].ToString());
         }
 

@@ -4,9 +4,6 @@ using Clothes_SqlHelper;
 using Xunit;
 namespace Tests
 {
-    /// <summary>
-    /// 四项查询的测试,数据见 seed.sql
-    /// </summary>
     public class DAL_Clothes_OperateTests
     {
         [Fact]
@@ -21,6 +18,7 @@ namespace Tests
         public void BalanceGivesFourLines()
         {
             Assert.Equal("积分余额:120.5\n累计积分:300\n已处理积分:179.5\n累计消费金额:2999.9", DAL_Clothes_Operate.Balance("V001"));
+            Assert.Equal("用户不存在", DAL_Clothes_Operate.Balance("V009"));
         }
 
         [Fact]
