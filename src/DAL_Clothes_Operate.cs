@@ -13,7 +13,7 @@ namespace Clothes_SqlHelper
         public DAL_Clothes_Operate()
         { }
         #region  BasicMethod
-        private static string _connectionStringWeiXinClothes = System.Configuration.ConfigurationManager.AppSettings["ConnectionString"].ToString().Trim();
+        private static string _connectionStringWeiXinClothes = System.Configuration.ConfigurationManager.AppSettings["ConnectionString"].Trim();
 
         private static string SqlEscape(string value)
         {
